@@ -84,7 +84,13 @@ namespace GACManager
             this.ShowInTaskbar = false;
             this.Text = "GAC Manager";
             this.WindowState = System.Windows.Forms.FormWindowState.Minimized;
+            this.Shown += new System.EventHandler(this.GACManager_Shown);
             this.ResumeLayout(false);
+        }
+
+        private void GACManager_Shown(object sender, EventArgs e)
+        {
+            this.Close();
         }
     }
 }
