@@ -14,12 +14,12 @@ namespace GACManager
         /// <summary>
         /// All install or removal work runs here, before Application.Run shows the window.
         /// </summary>
-        public GACManager(string args)
+        public GACManager(string argument)
         {
             InitializeComponent();
 
             // Switches are compared in lower case, so "/I" and "/Install" also work.
-            if ((args.ToLower() == "/i") || (args.ToLower() == "/install"))
+            if ((argument.ToLower() == "/i") || (argument.ToLower() == "/install"))
             {
                 Publish GAC = new Publish();
                 // Paths resolve against the parent of the executable's folder: run from Setup
@@ -30,7 +30,7 @@ namespace GACManager
                 GAC.GacInstall(Application.StartupPath + @"\..\QuickObjects.ObjectBase.dll");
                 GAC.GacInstall(Application.StartupPath + @"\..\QuickObjects.DataSource.dll");
             }
-            if ((args.ToLower() == "/u") || (args.ToLower() == "/uninstall"))
+            if ((argument.ToLower() == "/u") || (argument.ToLower() == "/uninstall"))
             {
                 Publish GAC = new Publish();
                 // The licensing library is added first and removed last.
